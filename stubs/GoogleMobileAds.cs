@@ -1,0 +1,16 @@
+// Stand-in for the Google Mobile Ads plugin's types that src/GoogleMobileAds names; nothing calls them.
+using System;
+
+namespace GoogleMobileAds.Api {
+	public class AdRequest {
+	}
+
+	public class AdSize {
+	}
+
+	public class AdFailedToLoadEventArgs : EventArgs {
+	}
+
+	public class CustomNativeEventArgs : EventArgs {
+	}
+}
