@@ -10,7 +10,6 @@ namespace UnityEngine.SceneManagement {
 		public static void LoadScene (string sceneName) {
 			Engine.EndScene ();
 			active.name = sceneName;
-			Debug.Log ("Scene " + sceneName);
 		}
 		public static Scene GetActiveScene () { return active; }
 	}
