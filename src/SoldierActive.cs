@@ -470,8 +470,7 @@ public class SoldierActive : MonoBehaviour {
                 Debug.Log("Active");
             
         }
-        // Three animations and three guns are switched on here, so allactive and gunactive need
-        // three entries.
+        // Three soldiers: allactive, gunactive and lookat each need at least three entries.
         if (collision.gameObject.tag == "bullet" && transform.name.ToString() == "SoldierActive3 10")
         {
         
@@ -483,7 +482,7 @@ public class SoldierActive : MonoBehaviour {
                 gunactive[2].gameObject.SetActive(true);
                 lookat[0].GetComponent<LookAt>().enabled = true;
                 lookat[1].GetComponent<LookAt>().enabled = true;
-                lookat[1].GetComponent<LookAt>().enabled = true;
+                lookat[2].GetComponent<LookAt>().enabled = true;
                 audios.SetActive(true);
                 Debug.Log("Active");
             
