@@ -38,7 +38,7 @@ public abstract class FreshScene {
 	}
 
 	// The scene's part: each unset public GameObject or component field gets an object of its own,
-	// named after the field; buttons start locked.
+	// named after the field, and arrays start empty; buttons start locked.
 	protected static T Wired<T> (string name = "object") where T : Component, new () {
 		return (T)Wire (Make<T> (name));
 	}
@@ -47,6 +47,7 @@ public abstract class FreshScene {
 		foreach (FieldInfo f in c.GetType ().GetFields ()) {
 			if (f.GetValue (c) != null) continue;
 			if (f.FieldType == typeof (GameObject)) f.SetValue (c, new GameObject (f.Name));
+			else if (f.FieldType == typeof (GameObject[])) f.SetValue (c, new GameObject[0]);
 			else if (typeof (Component).IsAssignableFrom (f.FieldType)) f.SetValue (c, Add (new GameObject (f.Name), f.FieldType));
 			if (f.GetValue (c) is Button) ((Button)f.GetValue (c)).interactable = false;
 		}
