@@ -128,10 +128,7 @@ public class CombatTests : FreshScene {
 		Assert.Equal (0.9f, p.currentHealthbar.rectTransform.localScale.x);
 		Assert.Contains ("PlayClipAtPoint fire at (1.0, 2.0, 3.0)", log.ToString ());
 		for (int i = 0; i < 9; i++) Hit (p, "emebullet");
-		Engine.Run (0.5f);
-		Assert.Equal ("test", Active);
-		Engine.Run (0.02f);
-		Assert.Equal ("GameOver", Active);
+		LoadsAt (0.52f, "GameOver");
 	}
 
 	[Fact]

@@ -27,6 +27,14 @@ public abstract class FreshScene {
 
 	protected static string Active { get { return SceneManager.GetActiveScene ().name; } }
 
+	// The scripts load that scene at that much game time, not a frame before.
+	protected static void LoadsAt (float seconds, string scene) {
+		Engine.Run (seconds - 0.02f);
+		Assert.Equal ("test", Active);
+		Engine.Run (0.02f);
+		Assert.Equal (scene, Active);
+	}
+
 	protected int Ads { get { return log.ToString ().Split ("Advertisement.Show").Length - 1; } }
 
 	protected static T Make<T> (string name = "object") where T : Component, new () {

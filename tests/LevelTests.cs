@@ -23,10 +23,7 @@ public class LevelTests : FreshScene {
 		level.level_start (3);
 		Assert.Equal (3, PlayerPrefs.GetInt ("Levelnumber"));
 		Assert.True (level.loading.activeSelf);
-		Engine.Run (4.98f);
-		Assert.Equal ("test", Active);
-		Engine.Run (0.02f);
-		Assert.Equal ("GamePlay", Active);
+		LoadsAt (5, "GamePlay");
 		Wired<Level> ().level_start2 (5);
 		Assert.Equal (5, PlayerPrefs.GetInt ("Levelnumber"));
 		Engine.Run (5);
@@ -52,10 +49,7 @@ public class LevelTests : FreshScene {
 		level.bck2 ();
 		Assert.True (level.phase1.activeSelf && !level.phase2.activeSelf && !level.phase3.activeSelf);
 		level.back ();
-		Engine.Run (5.88f);
-		Assert.Equal ("test", Active);
-		Engine.Run (0.02f);
-		Assert.Equal ("PlayerSelection", Active);
+		LoadsAt (5.9f, "PlayerSelection");
 		Wired<Level22222> ().level_start (4);
 		Assert.Equal (4, PlayerPrefs.GetInt ("Levelnumber"));
 		Assert.Equal ("GamePlay", Active);

@@ -7,10 +7,7 @@ public class MenuTests : FreshScene {
 	[Fact]
 	public void SplashLoadsMainMenuAtFiveSeconds () {
 		Make<Splash> ();
-		Engine.Run (4.98f);
-		Assert.Equal ("test", Active);
-		Engine.Run (0.02f);
-		Assert.Equal ("mainmenu", Active);
+		LoadsAt (5, "mainmenu");
 	}
 
 	[Fact]
@@ -22,10 +19,7 @@ public class MenuTests : FreshScene {
 		Assert.True (Advertisement.testMode);
 		menu.play ();
 		Assert.True (menu.loading.activeSelf);
-		Engine.Run (4.98f);
-		Assert.Equal ("test", Active);
-		Engine.Run (0.02f);
-		Assert.Equal ("CharacterSelection", Active);
+		LoadsAt (5, "CharacterSelection");
 	}
 
 	[Fact]
@@ -67,10 +61,7 @@ public class MenuTests : FreshScene {
 		select.back ();
 		Assert.True (select.loading.activeSelf);
 		Assert.False (select.soldier.activeSelf);
-		Engine.Run (4.98f);
-		Assert.Equal ("test", Active);
-		Engine.Run (0.02f);
-		Assert.Equal ("mainmenu", Active);
+		LoadsAt (5, "mainmenu");
 		select = Wired<characterselect> ();
 		select.missions ();
 		Engine.Run (5);
@@ -89,10 +80,7 @@ public class MenuTests : FreshScene {
 		Assert.Equal (1, PlayerPrefs.GetInt ("unityAd"));
 		complete.home ();
 		Assert.True (complete.loading.activeSelf);
-		Engine.Run (4.98f);
-		Assert.Equal ("test", Active);
-		Engine.Run (0.02f);
-		Assert.Equal ("mainmenu", Active);
+		LoadsAt (5, "mainmenu");
 		Wired<gamecomplete> ().replay ();
 		Engine.Run (5);
 		Assert.Equal ("CharacterSelection", Active);

@@ -12,10 +12,7 @@ public class WorldTests : FreshScene {
 		Assert.False (timer.timeup.activeSelf);
 		Engine.Run (0.04f);
 		Assert.True (timer.timeup.activeSelf);
-		Engine.Run (4.98f);
-		Assert.Equal ("test", Active);
-		Engine.Run (0.02f);
-		Assert.Equal ("GameOver", Active);
+		LoadsAt (5, "GameOver");
 	}
 
 	[Fact]
