@@ -83,8 +83,12 @@ public class Level : MonoBehaviour {
 	{
 		Invoke ("screenback", 2f);
 		Invoke ("loadingdeactive", 2.1f);
-		SceneManager.LoadScene ("mainmenu");
+		Invoke ("main", 2.1f);
 		loading.SetActive (true);
+	}
+	public void main()
+	{
+		SceneManager.LoadScene ("mainmenu");
 	}
 	public void screennext()
 	{

@@ -53,12 +53,11 @@ public class Level22222 : MonoBehaviour {
 	void Update () {
 	}
 	/// <summary>
-	/// Saves the chosen index that Ingamelevel reads, then requests the GamePlay scene.
+	/// Saves the chosen index that Ingamelevel reads, then loads GamePlay at 5.9 s with Loading shown.
 	/// </summary>
 	public void level_start(int a)
 	{
 		PlayerPrefs.SetInt ("Levelnumber",a);
-		SceneManager.LoadScene ("GamePlay");
 		Loading.SetActive (true);
 		Invoke ("loadingdeactive", 6f);
 		Invoke ("scene2", 5.9f);

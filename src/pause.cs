@@ -46,6 +46,7 @@ public class pause : MonoBehaviour {
     {        AudioListener.volume = 1;
 
         // Reverses every step of pauses; keep both player lists matched.
+		StopAllCoroutines ();
         popup.SetActive(false);
         Time.timeScale = 1f;
         player[0].GetComponent<FPSInputControllerMobile>().enabled = true;

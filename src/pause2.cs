@@ -38,6 +38,7 @@ public class pause2 : MonoBehaviour {
 		AudioListener.volume = 1;
 
         // Reverses every step of pauses; keep the lists matched.
+		StopAllCoroutines ();
         popup.SetActive(false);
         Time.timeScale = 1f;
         player[0].GetComponent<FPSInputControllerMobile>().enabled = true;

@@ -75,6 +75,7 @@ namespace UnityEngine {
 			Engine.Step (c);
 			return c;
 		}
+		public void StopAllCoroutines () { Engine.coroutines.RemoveAll (c => c.owner == this); }
 	}
 
 	public class Transform : Component {

@@ -28,8 +28,9 @@ public class LevelTests : FreshScene {
 		Assert.Equal (5, PlayerPrefs.GetInt ("Levelnumber"));
 		Engine.Run (5);
 		Assert.Equal ("GamePlay", Active);
+		SceneManager.LoadScene ("test");
 		Wired<Level> ().back ();
-		Assert.Equal ("mainmenu", Active);
+		LoadsAt (2.1f, "mainmenu");
 	}
 
 	[Fact]
@@ -50,9 +51,10 @@ public class LevelTests : FreshScene {
 		Assert.True (level.phase1.activeSelf && !level.phase2.activeSelf && !level.phase3.activeSelf);
 		level.back ();
 		LoadsAt (5.9f, "PlayerSelection");
+		SceneManager.LoadScene ("test");
 		Wired<Level22222> ().level_start (4);
 		Assert.Equal (4, PlayerPrefs.GetInt ("Levelnumber"));
-		Assert.Equal ("GamePlay", Active);
+		LoadsAt (5.9f, "GamePlay");
 	}
 
 	[Fact]
