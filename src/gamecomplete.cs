@@ -16,7 +16,7 @@ public class gamecomplete : MonoBehaviour {
 			AdsManager.ShowGameStateAd (eGameStates.GAMEPLAY);
 		} else {
 			PlayerPrefs.SetInt ("unityAd", PlayerPrefs.GetInt ("unityAd") + 1);
-			StartCoroutine (ShowAdd());
+			StartCoroutine (ShowAd());
 		}
 	}
 	// Update is called once per frame
@@ -57,7 +57,7 @@ public class gamecomplete : MonoBehaviour {
 		loading.SetActive (false);
 	}
 	//unity ads
-	IEnumerator ShowAdd() {   
+	IEnumerator ShowAd() {   
 		// Polls each frame until an ad is ready; with none it waits until this object is
 		// destroyed.
 		while (!Advertisement.IsReady()) {

@@ -24,7 +24,7 @@ public class pause : MonoBehaviour {
 	}
     //popup active
     public void pauses()
-    {        StartCoroutine (ShowAdd());
+    {        StartCoroutine (ShowAd());
 
 		// The ad wait started above keeps running while paused: yield return null advances every
 		// frame regardless of Time.timeScale.
@@ -108,7 +108,7 @@ public class pause : MonoBehaviour {
 	}
 
 	//unity ads 
-	IEnumerator ShowAdd() {   
+	IEnumerator ShowAd() {   
 		// Polls each frame until an ad is ready, even while time is frozen.
 		while (!Advertisement.IsReady ()) {  yield return null; }   Advertisement.Show ();  }
 }

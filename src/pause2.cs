@@ -18,7 +18,7 @@ public class pause2 : MonoBehaviour {
     {
 		// Unscaled wait: yield return null still advances while timeScale is 0, so the ad can show
 		// during the pause.
-		StartCoroutine (ShowAdd());
+		StartCoroutine (ShowAd());
 
 		AudioListener.volume = 0;
 
@@ -70,6 +70,6 @@ public class pause2 : MonoBehaviour {
 		player[3].GetComponent<FPSInputControllerMobile>().enabled = true;
 	}
 	//unity ads 
-	IEnumerator ShowAdd() {   
+	IEnumerator ShowAd() {   
 		while (!Advertisement.IsReady ()) {  yield return null; }   Advertisement.Show ();      }
 }
