@@ -92,7 +92,7 @@ public class pause : MonoBehaviour {
 		map.SetActive (true);
 		mapbuttonoff.SetActive (true);
 		mapbuttonon.SetActive (false);
-		foreach (GameObject mySquashObject in hideGUI) 
+		foreach (GameObject guiObject in hideGUI) 
 		{
 		}
 	}
@@ -102,7 +102,7 @@ public class pause : MonoBehaviour {
 		mapbuttonon.SetActive (true);
 		// Only back changes sun, so it stays active after the first return from the map.
 		sun.SetActive (true);
-		foreach (GameObject mySquashObject in hideGUI) 
+		foreach (GameObject guiObject in hideGUI) 
 		{
 		}   
 	}
