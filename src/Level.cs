@@ -47,17 +47,17 @@ public class Level : MonoBehaviour {
 	/// Saves the chosen index that Ingamelevel reads, then loads GamePlay after five seconds with
 	/// loading shown.
 	/// </summary>
-	public void level_start(int a)
+	public void level_start(int levelNumber)
 	{
-		PlayerPrefs.SetInt ("Levelnumber",a);
+		PlayerPrefs.SetInt ("Levelnumber",levelNumber);
 		Invoke ("game1", 5f);
 		// Loading is hidden 0.1 s after the scene load is requested, so it covers the wait.
 		Invoke ("loadingdeactive", 5.1f);
 		loading.SetActive (true);
 	}
-	public void level_start2(int b)
+	public void level_start2(int levelNumber)
 	{
-		PlayerPrefs.SetInt ("Levelnumber",b);
+		PlayerPrefs.SetInt ("Levelnumber",levelNumber);
 		Invoke ("game2", 5f);
 		Invoke ("loadingdeactive", 5.1f);
 		loading.SetActive (true);

@@ -55,9 +55,9 @@ public class Level22222 : MonoBehaviour {
 	/// <summary>
 	/// Saves the chosen index that Ingamelevel reads, then loads GamePlay at 5.9 s with Loading shown.
 	/// </summary>
-	public void level_start(int a)
+	public void level_start(int levelNumber)
 	{
-		PlayerPrefs.SetInt ("Levelnumber",a);
+		PlayerPrefs.SetInt ("Levelnumber",levelNumber);
 		Loading.SetActive (true);
 		Invoke ("loadingdeactive", 6f);
 		Invoke ("scene2", 5.9f);
