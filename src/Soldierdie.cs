@@ -84,8 +84,8 @@ public class Soldierdie : MonoBehaviour {
 	{
 		// The int is divided by a float, so the result is fractional. For example, 50 / 100 = 0.5
 		// gives a half-width bar.
-		float target = Enemy/maxHitpoint;
-		currentHealthbar.rectTransform.localScale = new Vector3(target,1,1);
+		float ratio = Enemy/maxHitpoint;
+		currentHealthbar.rectTransform.localScale = new Vector3(ratio,1,1);
 	}
 
 	 

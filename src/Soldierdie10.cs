@@ -80,8 +80,8 @@ public class Soldierdie10 : MonoBehaviour {
 	void UpdateHealthbar()
 	{
 		// After one hit, 50 / 100 = 0.5, so the bar is half width.
-		float target = Enemy/maxHitpoint;
-		currentHealthbar.rectTransform.localScale = new Vector3(target,1,1);
+		float ratio = Enemy/maxHitpoint;
+		currentHealthbar.rectTransform.localScale = new Vector3(ratio,1,1);
 	}
 
 	 

@@ -78,8 +78,8 @@ public class Soldierdie2 : MonoBehaviour {
 
 	void UpdateHealthbar()
 	{
-		float target = Enemy/maxHitpoint;
-		currentHealthbar.rectTransform.localScale = new Vector3(target,1,1);
+		float ratio = Enemy/maxHitpoint;
+		currentHealthbar.rectTransform.localScale = new Vector3(ratio,1,1);
 	}
 
 	 

@@ -80,8 +80,8 @@ public class Soldierdie3 : MonoBehaviour {
 	void UpdateHealthbar()
 	{
 		// Example: 50 / 100f = 0.5, which sets the bar's x scale to half.
-		float target = Enemy/maxHitpoint;
-		currentHealthbar.rectTransform.localScale = new Vector3(target,1,1);
+		float ratio = Enemy/maxHitpoint;
+		currentHealthbar.rectTransform.localScale = new Vector3(ratio,1,1);
 	}
 
 	 
